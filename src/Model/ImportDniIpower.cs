@@ -1,0 +1,6 @@
+namespace dorbenor.quariza.Model
+{
+    public class ImportDniIpower : QuarizaModule.ImportDzienIpowerTable
+    {
+    }
+}

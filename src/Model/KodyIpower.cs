@@ -1,0 +1,7 @@
+namespace dorbenor.quariza.Model
+{
+    public class KodyIpower : QuarizaModule.KodIpowerTable
+    {
+
+    }
+}

@@ -1,0 +1,7 @@
+namespace dorbenor.quariza.Model
+{
+    public class KodyIpowerImport : QuarizaModule.KodIpowerImportTable
+    {
+
+    }
+}

@@ -1,0 +1,6 @@
+namespace dorbenor.quariza.Model
+{
+    public class LuxMeds : QuarizaModule.LuxMedTable
+    {
+    }
+}

@@ -1,0 +1,12 @@
+namespace dorbenor.quariza.XMLModels
+{
+    /// <summary>
+    /// Holds three delivery-date strings and is not serialized by the code shown here.
+    /// </summary>
+    public class RequisitionItemTest
+    {
+        public string DeliveryDate { get; set; }
+        public string DeliveryDate1 { get; set; }
+        public string DeliveryDate2 { get; set; }
+    }
+}
