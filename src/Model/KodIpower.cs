@@ -1,6 +1,5 @@
 using System.Linq;
 using Soneta.Business;
-using Soneta.Business.Reflection;
 using Soneta.Types;
 
 namespace dorbenor.quariza.Model

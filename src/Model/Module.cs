@@ -3,7 +3,6 @@ using System.Linq;
 using System.Text;
 using Soneta.Business;
 using Soneta.Types;
-using Soneta.Business.Db;
 using Soneta.Langs;
 using Soneta.Kasa;
 using Soneta.Core;

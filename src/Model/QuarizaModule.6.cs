@@ -1,12 +1,9 @@
 using Soneta.Business;
-using Soneta.Business.Db;
 using Soneta.Core;
 using Soneta.Kadry;
 using Soneta.Langs;
-using Soneta.Tables;
 using Enumerable = System.Linq.Enumerable;
 using IEnumerable = System.Collections.IEnumerable;
-using Query = Soneta.Business.Query;
 using Soneta.Business.App;
 using Soneta.Types;
 using dorbenor.quariza.Enums;

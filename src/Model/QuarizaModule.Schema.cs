@@ -3,11 +3,9 @@
 namespace dorbenor.quariza.Model
 {
 
-  [System.CodeDom.Compiler.GeneratedCodeAttribute("Soneta.CodeGenerators", "4")]
   public partial class QuarizaModule : Soneta.Business.Module
   {
 
-    [Soneta.Types.CaptionAttribute("Kody ipower")]
     public abstract partial class KodIpowerRow : Soneta.Business.GuidedRow
     {
       public sealed override Soneta.Business.AccessRights GetObjectRight()

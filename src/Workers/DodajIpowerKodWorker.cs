@@ -5,6 +5,8 @@ using Soneta.Types;
 using System;
 using System.Linq;
 
+[assembly: Worker(typeof(dorbenor.quariza.Workers.DodajIpowerKodWorker), typeof(dorbenor.quariza.Model.DniIpower))]
+
 namespace dorbenor.quariza.Workers
 {
     /// <summary>

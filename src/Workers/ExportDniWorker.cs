@@ -6,6 +6,8 @@ using Soneta.Kadry;
 using Soneta.Types;
 using System.Linq;
 
+[assembly: Worker(typeof(dorbenor.quariza.Workers.ExportDniWorker), typeof(dorbenor.quariza.Model.ExportDni))]
+
 namespace dorbenor.quariza.Workers
 {
     /// <summary>
@@ -43,7 +45,7 @@ namespace dorbenor.quariza.Workers
 
                 // Days are grouped per employee. Every employee with an open day is processed,
                 // whatever month that day falls in.
-                foreach (var dnieIPowerPracownika in moduł.DniIpower.WgDailyDate.Where(x => x.StatusDnia != StatusDnia.Zamkniety).GroupBy(x => x.Pracownik))
+                foreach (var dnieIPowerPracownika in moduł.DniIpower.WgDailyDate.Where(x => x.StatusDnia != StatusDnia.Rozliczone).GroupBy(x => x.Pracownik))
                 {
                     // If any day lacks extra data, the whole employee is skipped, and none of that
                     // employee's codes are settled.

@@ -9,6 +9,8 @@ using System.Linq;
 using System.Xml.Serialization;
 using System.IO;
 
+[assembly: Worker(typeof(dorbenor.quariza.Workers.GeneratorIPOSWorker), typeof(dorbenor.quariza.Model.ExportDni))]
+
 namespace dorbenor.quariza.Workers
 {
     /// <summary>

@@ -11,6 +11,8 @@ using System.Linq;
 using Soneta.Business.UI;
 using System.Diagnostics;
 
+[assembly: Worker(typeof(dorbenor.quariza.Workers.ImportDniWorker), typeof(dorbenor.quariza.Model.ImportDniIpower))]
+
 namespace dorbenor.quariza.Workers
 {
 /// <summary>

@@ -14,6 +14,8 @@ using Soneta.Business.UI;
 using Soneta.Kadry;
 using Soneta.Types;
 
+[assembly: Worker(typeof(dorbenor.quariza.Workers.ImportPracExtWorker), typeof(dorbenor.quariza.Model.PracExts))]
+
 namespace dorbenor.quariza.Workers
 {
 /// <summary>
