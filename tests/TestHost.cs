@@ -1,5 +1,7 @@
 using System;
+using System.Globalization;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using Soneta.Business;
 using Soneta.Business.App;
@@ -10,6 +12,9 @@ namespace dorbenor.quariza.Tests
     /// <summary>The host's part in the tests: a login with employees, and sessions saved as the host saves them.</summary>
     static class TestHost
     {
+        /// <summary>ExcelDataReader needs the code-page encodings, which the host registers.</summary>
+        static TestHost() => System.Text.Encoding.RegisterProvider(System.Text.CodePagesEncodingProvider.Instance);
+
         public static Login Login(params string[] employees)
         {
             var login = new Login("tester");
@@ -51,6 +56,31 @@ namespace dorbenor.quariza.Tests
                 $"<sdDailyDate>{line.Day}T00:00:00</sdDailyDate><dcHours>{line.Hours.ToString(System.Globalization.CultureInfo.InvariantCulture)}</dcHours><chStaffCode>{line.Staff}</chStaffCode>" +
                 $"<chClientCode>{line.Client}</chClientCode><chChargeCode>{line.Charge}</chChargeCode><nvcDayType>{line.DayType}</nvcDayType>" +
                 "<JobCode/><chTimeJnlType/><chStaffEntityCode/><chStaffGradeCode/><vcJobDesc/><nvcClientName/><vcStaffName/></tblAssgTimeDtl>")) + "</Root>");
+            return path;
+        }
+    
+        /// <summary>An .xlsx file whose first sheet holds the rows; texts that read as numbers become number cells.</summary>
+        public static string Workbook(params string[][] rows)
+        {
+            string path = Path.GetTempFileName() + ".xlsx";
+            const string relations = "http://schemas.openxmlformats.org/package/2006/relationships", office = "http://schemas.openxmlformats.org/officeDocument/2006/relationships";
+            using (var zip = ZipFile.Open(path, ZipArchiveMode.Create))
+            {
+                void Part(string name, string xml)
+                {
+                    using var writer = new StreamWriter(zip.CreateEntry(name).Open());
+                    writer.Write("<?xml version=\"1.0\" encoding=\"UTF-8\"?>" + xml);
+                }
+                Part("[Content_Types].xml", "<Types xmlns=\"http://schemas.openxmlformats.org/package/2006/content-types\"><Default Extension=\"rels\" ContentType=\"application/vnd.openxmlformats-package.relationships+xml\"/><Default Extension=\"xml\" ContentType=\"application/xml\"/>" +
+                    "<Override PartName=\"/xl/workbook.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml\"/><Override PartName=\"/xl/worksheets/sheet1.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml\"/></Types>");
+                Part("_rels/.rels", $"<Relationships xmlns=\"{relations}\"><Relationship Id=\"rId1\" Type=\"{office}/officeDocument\" Target=\"xl/workbook.xml\"/></Relationships>");
+                Part("xl/workbook.xml", $"<workbook xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\" xmlns:r=\"{office}\"><sheets><sheet name=\"Dane\" sheetId=\"1\" r:id=\"rId1\"/></sheets></workbook>");
+                Part("xl/_rels/workbook.xml.rels", $"<Relationships xmlns=\"{relations}\"><Relationship Id=\"rId1\" Type=\"{office}/worksheet\" Target=\"worksheets/sheet1.xml\"/></Relationships>");
+                Part("xl/worksheets/sheet1.xml", "<worksheet xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\"><sheetData>" + string.Concat(rows.Select((row, r) => $"<row r=\"{r + 1}\">" +
+                    string.Concat(row.Select((text, c) => decimal.TryParse(text, NumberStyles.Number, CultureInfo.InvariantCulture, out _)
+                        ? $"<c r=\"{(char)('A' + c)}{r + 1}\"><v>{text}</v></c>"
+                        : $"<c r=\"{(char)('A' + c)}{r + 1}\" t=\"inlineStr\"><is><t>{text}</t></is></c>")) + "</row>")) + "</sheetData></worksheet>");
+            }
             return path;
         }
     }
