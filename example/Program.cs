@@ -74,6 +74,7 @@ class Host
         var module = QuarizaModule.GetInstance(session);
         var named = words.Skip(1).Where(word => word.Contains('=')).Select(word => (Name: word[..word.IndexOf('=')], Value: word[(word.IndexOf('=') + 1)..])).ToList();
         var plain = words.Skip(1).Where(word => !word.Contains('=')).ToList();
+        string done = null;
         switch (words[0])
         {
             case "employee":
@@ -82,7 +83,7 @@ class Host
                     var employee = new Pracownik { Kod = plain[0], Nazwisko = string.Join(" ", plain.Skip(1)) };
                     KadryModule.GetInstance(session).Pracownicy.AddRow(employee);
                     transaction.Commit();
-                    Console.WriteLine($"employee {employee.ID}: {employee}");
+                    done = $"employee {employee.ID}: {employee}";
                 }
                 break;
             case "add":
@@ -94,7 +95,7 @@ class Host
                     table.AddRow(row);
                     Assign(session, row, named);
                     transaction.Commit();
-                    Console.WriteLine($"{plain[0]} {row.ID} added");
+                    done = $"{plain[0]} {row.ID} added";
                 }
                 break;
             case "set":
@@ -141,12 +142,14 @@ class Host
                 }
                 var action = registration.WorkerType.GetMethods().Single(m => m.IsDefined(typeof(ActionAttribute)));
                 var result = action.Invoke(worker, null);
-                Console.WriteLine(action.ReturnType == typeof(void) ? $"{plain[0]} done" : $"{plain[0]} returned {Format(result)}");
+                done = action.ReturnType == typeof(void) ? $"{plain[0]} done" : $"{plain[0]} returned {Format(result)}";
                 break;
             default:
                 throw new ArgumentException($"unknown command {words[0]}");
         }
         session.Save();
+        if (done != null)
+            Console.WriteLine(done);
     }
 
     private static Table TableOf(QuarizaModule module, string name) =>

@@ -34,6 +34,7 @@ namespace dorbenor.quariza.Model
             }
             set
             {
+                _dataDo = Okres.To;
                 _dataOd = value;
                 if (_dataOd == Date.Empty)
                 {
@@ -67,6 +68,7 @@ namespace dorbenor.quariza.Model
             }
             set
             {
+                _dataOd = Okres.From;
                 // An empty value clears the end date to open-ended rather than failing.
                 _dataDo = value == Date.Empty ? Date.MaxValue : value;
                 if (_dataDo < _dataOd)

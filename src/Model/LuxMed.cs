@@ -30,6 +30,7 @@ namespace dorbenor.quariza.Model
 
             set
             {
+                _dataDo = Okres.To;
                 _dataOd = value;
                 if (_dataOd == Date.Empty)
                 {
@@ -60,6 +61,7 @@ namespace dorbenor.quariza.Model
 
             set
             {
+                _dataOd = Okres.From;
                 _dataDo = value == Date.Empty ? Date.MaxValue : value;
                 if (_dataDo < _dataOd)
                 {
