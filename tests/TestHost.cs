@@ -3,9 +3,12 @@ using System.Globalization;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using dorbenor.quariza.Enums;
+using dorbenor.quariza.Model;
 using Soneta.Business;
 using Soneta.Business.App;
 using Soneta.Kadry;
+using Soneta.Types;
 
 namespace dorbenor.quariza.Tests
 {
@@ -45,6 +48,42 @@ namespace dorbenor.quariza.Tests
         }
 
         public static Pracownik Employee(Session session, string code) => KadryModule.GetInstance(session).Pracownicy.WgKodu[code];
+
+        /// <summary>Code definitions: WORK paid for all, IFS/C1 paid IFS, UNP/ABS unpaid absence, DED/ABS dedicated absence.</summary>
+        public static QuarizaModule Definitions(Session session)
+        {
+            var module = QuarizaModule.GetInstance(session);
+            module.DefsKodu.AddRow(new DefKodu { Symbol = "WORK", TypKoduIpower = TypKoduIpower.PlatnyWszyscy });
+            module.DefsKodu.AddRow(new DefKodu { Symbol = "IFS", ClientCode = "C1", TypKoduIpower = TypKoduIpower.PlatnyIFS });
+            module.DefsKodu.AddRow(new DefKodu { Symbol = "UNP", ClientCode = "ABS", TypKoduIpower = TypKoduIpower.NiePlatneAbsencje });
+            module.DefsKodu.AddRow(new DefKodu { Symbol = "DED", ClientCode = "ABS", TypKoduIpower = TypKoduIpower.DedykowanaAbsencja });
+            return module;
+        }
+
+        public static void Data(Session session, string employee, YearMonth month, decimal rate, StatusPracownika status = StatusPracownika.Active)
+        {
+            var data = new PracExt(Employee(session, employee), month);
+            QuarizaModule.GetInstance(session).PracExts.AddRow(data);
+            data.Stawka = new Currency(rate, "PLN");
+            data.StatusPracownika = status;
+        }
+
+        /// <summary>An employee's day with codes of (charge code, client code, hours).</summary>
+        public static DzienIpower Day(Session session, string employee, Date date, params (string Charge, string Client, decimal Hours)[] codes)
+        {
+            var day = new DzienIpower(date, Employee(session, employee));
+            QuarizaModule.GetInstance(session).DniIpower.AddRow(day);
+            foreach (var (charge, client, hours) in codes)
+                Code(day, charge, client, hours);
+            return day;
+        }
+
+        public static KodIpower Code(DzienIpower day, string charge, string client, decimal hours, string clientName = "", DayType dayType = DayType.Working)
+        {
+            var kod = new KodIpower(day) { ChargeCode = charge, ClientCode = client, Hours = hours, ClientName = clientName, DayType = dayType, DailyDate = day.DailyDate };
+            QuarizaModule.GetInstance(day.Session).KodyIpower.AddRow(kod);
+            return kod;
+        }
 
         /// <summary>A timesheet file with one line for each (employee, day, charge code, hours, client code, day type).</summary>
         public static string Timesheet(params (string Staff, string Day, string Charge, decimal Hours, string Client, string DayType)[] lines)
