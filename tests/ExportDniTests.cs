@@ -11,10 +11,10 @@ namespace dorbenor.quariza.Tests
 {
     public class ExportDniTests
     {
-        private static readonly YearMonth March = new YearMonth(2024, 3), April = new YearMonth(2024, 4);
+        internal static readonly YearMonth March = new YearMonth(2024, 3), April = new YearMonth(2024, 4);
 
         /// <summary>E1 and E4 have data for March, E1 for April too and an extra pay in March; E2 has no data; E3 is inactive.</summary>
-        private static Login Setup()
+        internal static Login Setup()
         {
             var login = TestHost.Login("E1", "E2", "E3", "E4");
             TestHost.Save(login, session =>
@@ -36,7 +36,7 @@ namespace dorbenor.quariza.Tests
             return login;
         }
 
-        private static void Export(Login login, YearMonth okres)
+        internal static void Export(Login login, YearMonth okres)
         {
             using var session = login.CreateSession(false, false);
             var worker = new ExportDniWorker { Session = session, Login = login, @params = new ExportDniParams(new Context(session)) { Okres = okres } };

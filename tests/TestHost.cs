@@ -60,12 +60,16 @@ namespace dorbenor.quariza.Tests
             return module;
         }
 
-        public static void Data(Session session, string employee, YearMonth month, decimal rate, StatusPracownika status = StatusPracownika.Active)
+        public static PracExt Data(Session session, string employee, YearMonth month, decimal rate, StatusPracownika status = StatusPracownika.Active)
         {
             var data = new PracExt(Employee(session, employee), month);
             QuarizaModule.GetInstance(session).PracExts.AddRow(data);
             data.Stawka = new Currency(rate, "PLN");
             data.StatusPracownika = status;
+            data.SupplierCode = "S-" + employee;
+            data.Spolka = "PL-PDA100";
+            data.OperatingUnit = "WAW-ADV-01";
+            return data;
         }
 
         /// <summary>An employee's day with codes of (charge code, client code, hours).</summary>

@@ -48,16 +48,16 @@ namespace dorbenor.quariza.XMLModels
                 itemRecord.GoodsOrService = "Service";
 
                 // UnitCost is the net amount, and every line gets quantity 1.
-                itemRecord.UnitCost = Math.Round(item.Kwota.Value, 2);
+                itemRecord.UnitCost = Math.Round(item.Kwota.Value, 2, MidpointRounding.AwayFromZero);
 
                 itemRecord.Quantity = "1";
                 // Tax is a flat 23% of the unrounded amount. For example, 1000.005 gives a tax of
                 // 230.00, a unit cost of 1000.01 and a value of 1230.01.
-                itemRecord.TaxValue = Math.Round(0.23M * item.Kwota.Value, 2);
+                itemRecord.TaxValue = Math.Round(0.23M * item.Kwota.Value, 2, MidpointRounding.AwayFromZero);
 
                 // Value adds the unrounded net amount to the rounded tax. ConvValue below adds the
                 // rounded unit cost instead, so the two can differ by 0.01.
-                itemRecord.Value = Math.Round(item.Kwota.Value + itemRecord.TaxValue, 2);
+                itemRecord.Value = Math.Round(item.Kwota.Value + itemRecord.TaxValue, 2, MidpointRounding.AwayFromZero);
                 itemRecord.PurchAcctCode = "402518";
 
                 Conversion conversion = new Conversion()
