@@ -17,6 +17,7 @@ using Soneta.Kadry;
 using Soneta.Types;
 
 Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
+System.Diagnostics.Trace.Listeners.Add(new System.Diagnostics.ConsoleTraceListener());
 var host = new Host(new Login(Environment.UserName ?? "operator"));
 if (args.Length > 0)
     Directory.SetCurrentDirectory(Path.GetDirectoryName(Path.GetFullPath(args[0])));
