@@ -22,7 +22,6 @@ namespace Soneta.Types
 
         public int Year => value.Year;
         public int Month => value.Month;
-        public int Day => value.Day;
 
         public Date AddDays(int days) => new Date(value.AddDays(days));
         public Date AddMonths(int months) => new Date(value.AddMonths(months));
@@ -102,7 +101,6 @@ namespace Soneta.Types
 
         public static implicit operator Currency(decimal value) => new Currency(value, "");
         public static Currency operator +(Currency a, Currency b) => new Currency(a.Value + b.Value, a.Symbol != "" ? a.Symbol : b.Symbol);
-        public static Currency operator -(Currency a, Currency b) => new Currency(a.Value - b.Value, a.Symbol != "" ? a.Symbol : b.Symbol);
         public static Currency operator *(Currency a, decimal factor) => new Currency(a.Value * factor, a.Symbol);
         public override string ToString() => (Value.ToString("0.00", CultureInfo.InvariantCulture) + " " + Symbol).TrimEnd();
     }
