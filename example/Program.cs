@@ -107,8 +107,8 @@ class Host
                 }
                 break;
             case "show":
-                var rows = (IEnumerable)TableOf(module, plain[0]).GetType().GetMethod("AsQuery", Type.EmptyTypes).Invoke(TableOf(module, plain[0]), null);
-                foreach (Row row in rows)
+                var shown = TableOf(module, plain[0]);
+                foreach (Row row in (IEnumerable)shown.GetType().GetMethod("AsQuery", Type.EmptyTypes).Invoke(shown, null))
                 {
                     var properties = plain.Count > 1
                         ? plain.Skip(1).Select(name => row.GetType().GetProperty(name) ?? throw new ArgumentException($"{row.GetType().Name} has no property {name}"))
@@ -135,10 +135,7 @@ class Host
                     else if (type.IsArray)
                     {
                         var table = TableOf(module, typeof(QuarizaModule).GetProperties().Single(p => p.PropertyType == registration.DataType).Name);
-                        var ids = named.Where(n => n.Name == "select").SelectMany(n => n.Value.Split(',')).Select(int.Parse).ToArray();
-                        var selected = Array.CreateInstance(type.GetElementType(), ids.Length);
-                        Array.Copy(table[ids], selected, ids.Length);
-                        property.SetValue(worker, selected);
+                        property.SetValue(worker, table[named.Where(n => n.Name == "select").SelectMany(n => n.Value.Split(',')).Select(int.Parse).ToArray()]);
                     }
                 }
                 var action = registration.WorkerType.GetMethods().Single(m => m.IsDefined(typeof(ActionAttribute)));
