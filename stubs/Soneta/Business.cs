@@ -254,7 +254,7 @@ namespace Soneta.Business
             {
                 var sorted = Table.Rows().Select(row => (GetData(row, row.stored), row)).ToList();
                 sorted.Sort((a, b) => Values.Compare(a.Item1, b.Item1));
-                (entries, sortedAt) = (sorted, (Table.Version, Table.Session.Login.Database.Version));
+                (entries, sortedAt) = (sorted, now);
             }
             return entries;
         }
