@@ -68,6 +68,15 @@ namespace dorbenor.quariza.Tests
                 Assert.Equal(4, module.DniIpowerExp.AsQuery().Count());
                 return logs;
             });
+
+            // A code added to the last exported day leaves that day to settle only; the extra pay still comes with the new day.
+            TestHost.Save(login, session =>
+            {
+                TestHost.Code(QuarizaModule.GetInstance(session).DniIpower.WgPracownikDailyDate[TestHost.Employee(session, "E1"), new Date(2024, 3, 5)].Single(), "WORK", "", 1);
+                TestHost.Day(session, "E1", new Date(2024, 3, 1), ("WORK", "", 8));
+            });
+            Export(login, March);
+            Assert.StartsWith("E1 2024-03 150.00 PLN", Invoices(login).Last());
         }
 
         [Fact]

@@ -4,6 +4,7 @@ using dorbenor.quariza.Enums;
 using dorbenor.quariza.Model;
 using Soneta.Business;
 using Soneta.Business.App;
+using Soneta.Kadry;
 using Soneta.Types;
 using Xunit;
 
@@ -91,6 +92,33 @@ namespace dorbenor.quariza.Tests
                 Assert.Equal("WX 12345 2000.00 PLN", $"{car.NumerRejestracyjny} {car.Leasing}");
                 return car;
             });
+        }
+
+        [Fact]
+        public void ChangingOneEndOfASavedBenefitPeriodKeepsTheOtherOne()
+        {
+            foreach (var (table, create) in new (Func<QuarizaModule, Table> Table, Func<Pracownik, Row> Create)[]
+            {
+                (module => module.LuxMeds, employee => new LuxMed(employee)),
+                (module => module.Generalis, employee => new Generali(employee)),
+                (module => module.Mulisports, employee => new Mulisport(employee)),
+                (module => module.FlotySamochodowe, employee => new FlotaSamochodowa(employee)),
+            })
+            {
+                var login = TestHost.Login("E1");
+                TestHost.Save(login, session =>
+                {
+                    dynamic benefit = create(TestHost.Employee(session, "E1"));
+                    table(QuarizaModule.GetInstance(session)).AddRow(benefit);
+                    benefit.DataOd = new Date(2024, 1, 1);
+                    benefit.DataDo = new Date(2024, 6, 30);
+                });
+                dynamic Saved(Session session) => table(QuarizaModule.GetInstance(session)).AsQuery<Row>().Single();
+                TestHost.Save(login, session => Saved(session).DataOd = new Date(2024, 2, 1));
+                Assert.Equal("Data do nie może być mniejsza niż data od", Assert.Throws<Exception>(() =>
+                    TestHost.Save(login, session => Saved(session).DataDo = new Date(2024, 1, 15))).Message);
+                Assert.Equal(new FromTo(new Date(2024, 2, 1), new Date(2024, 6, 30)), TestHost.Read(login, session => (FromTo)Saved(session).Okres));
+            }
         }
 
         [Fact]

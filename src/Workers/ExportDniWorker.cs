@@ -115,10 +115,9 @@ namespace dorbenor.quariza.Workers
                         // Records the factor that was invoiced for this day.
                         dzienIpower.LastEksportWspolcznnik = dzienIpower.Wspolczynnik;
 
-                        // Extra pays are added once, on the employee's last day in the grouping.
-                        // If that last day has the DoKrektyBrak status, the branch never runs and
-                        // no extra pays are added.
-                        if (dzienIpower.ID == dnieIPowerPracownika.LastOrDefault().ID)
+                        // Extra pays are added once, on the employee's last invoiced day in the
+                        // grouping; DoKrektyBrak days are settled above without reaching this.
+                        if (dzienIpower.ID == dnieIPowerPracownika.LastOrDefault(x => x.StatusDnia != StatusDnia.DoKrektyBrak).ID)
                         {
                             // Matches extra pays whose Okres contains the last day of the exported
                             // month.
