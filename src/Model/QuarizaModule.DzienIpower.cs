@@ -228,12 +228,12 @@ namespace dorbenor.quariza.Model {
 					// Before-edit handlers receive the value by ref and may replace it; the row
 					// only enters edit mode after all of them have run, and the after-edit
 					// handlers see the stored value.
-					DzienIpowerSchema.LastEksportWspolcznnikBeforeEdit?.Invoke((DzienIpowerRow)(object)this, ref value);
+					DzienIpowerSchema.LastEksportWspolcznnikBeforeEdit?.Invoke(this, ref value);
 					// Edit mode is entered only after the before-edit handlers, so an exception
 					// thrown by one of them leaves the row unchanged.
 					GetEdit(record==null, false);
 					record.LastEksportWspolcznnik=value;
-					DzienIpowerSchema.LastEksportWspolcznnikAfterEdit?.Invoke((DzienIpowerRow)(object)this);
+					DzienIpowerSchema.LastEksportWspolcznnikAfterEdit?.Invoke(this);
 				}
 			}
 			#endregion
@@ -251,10 +251,10 @@ namespace dorbenor.quariza.Model {
 				set {
 					// Same order as the coefficient setter: handlers may swap the MemoText before
 					// it is stored.
-					DzienIpowerSchema.ZapisLogaBeforeEdit?.Invoke((DzienIpowerRow)(object)this, ref value);
+					DzienIpowerSchema.ZapisLogaBeforeEdit?.Invoke(this, ref value);
 					GetEdit(record==null, false);
 					record.ZapisLoga=value;
-					DzienIpowerSchema.ZapisLogaAfterEdit?.Invoke((DzienIpowerRow)(object)this);
+					DzienIpowerSchema.ZapisLogaAfterEdit?.Invoke(this);
 				}
 			}
 			#endregion
@@ -269,44 +269,44 @@ namespace dorbenor.quariza.Model {
 				var result = CalcObjectRight();
 				// The base right is computed first and handlers can only adjust it through the ref
 				// argument; with no handlers the base result is returned as is.
-				DzienIpowerSchema.OnCalcObjectRight?.Invoke((DzienIpowerRow)(object)this, ref result);
+				DzienIpowerSchema.OnCalcObjectRight?.Invoke(this, ref result);
 				return result;
 			}
 			protected sealed override Soneta.Business.AccessRights GetParentsObjectRight() {
 				var result = CalcParentsObjectRight();
-				DzienIpowerSchema.OnCalcParentsObjectRight?.Invoke((DzienIpowerRow)(object)this, ref result);
+				DzienIpowerSchema.OnCalcParentsObjectRight?.Invoke(this, ref result);
 				return result;
 			}
 			protected override bool CalcReadOnly() {
 				// With no handlers registered the row is never read-only; any registered handler
 				// can set the result to true.
 				bool result = false;
-				DzienIpowerSchema.OnCalcReadOnly?.Invoke((DzienIpowerRow)(object)this, ref result);
+				DzienIpowerSchema.OnCalcReadOnly?.Invoke(this, ref result);
 				return result;
 			}
 			protected override void OnAdded() {
 				base.OnAdded();
-				DzienIpowerSchema.OnAdded?.Invoke((DzienIpowerRow)(object)this);
+				DzienIpowerSchema.OnAdded?.Invoke(this);
 			}
 			protected override void OnLoaded() {
 				base.OnLoaded();
-				DzienIpowerSchema.OnLoaded?.Invoke((DzienIpowerRow)(object)this);
+				DzienIpowerSchema.OnLoaded?.Invoke(this);
 			}
 			protected override void OnEditing() {
 				base.OnEditing();
-				DzienIpowerSchema.OnEditing?.Invoke((DzienIpowerRow)(object)this);
+				DzienIpowerSchema.OnEditing?.Invoke(this);
 			}
 			protected override void OnDeleting() {
 				base.OnDeleting();
-				DzienIpowerSchema.OnDeleting?.Invoke((DzienIpowerRow)(object)this);
+				DzienIpowerSchema.OnDeleting?.Invoke(this);
 			}
 			protected override void OnDeleted() {
 				base.OnDeleted();
-				DzienIpowerSchema.OnDeleted?.Invoke((DzienIpowerRow)(object)this);
+				DzienIpowerSchema.OnDeleted?.Invoke(this);
 			}
 			protected override void OnRepacked() {
 				base.OnRepacked();
-				DzienIpowerSchema.OnRepacked?.Invoke((DzienIpowerRow)(object)this);
+				DzienIpowerSchema.OnRepacked?.Invoke(this);
 			}
 			#endregion
 		}

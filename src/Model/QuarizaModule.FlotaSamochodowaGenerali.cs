@@ -206,7 +206,7 @@ namespace dorbenor.quariza
 						// The before-edit hook runs first and may replace the value by ref. The
 						// empty check then applies to the value the hook returned, not to what the
 						// caller passed.
-						QuarizaModule.FlotaSamochodowaSchema.OkresBeforeEdit?.Invoke((FlotaSamochodowaRow)this, ref value);
+						QuarizaModule.FlotaSamochodowaSchema.OkresBeforeEdit?.Invoke(this, ref value);
 						// An empty period is refused outright, because Okres is required. The
 						// record is not touched, so the old value stays in place.
 						if (value == Soneta.Types.FromTo.Empty) throw new Soneta.Business.RequiredException(this, "Okres");
@@ -215,7 +215,7 @@ namespace dorbenor.quariza
 						// loaded.
 						GetEdit(this.record == null, false);
 						this.record.Okres = value;
-						QuarizaModule.FlotaSamochodowaSchema.OkresAfterEdit?.Invoke((FlotaSamochodowaRow)this);
+						QuarizaModule.FlotaSamochodowaSchema.OkresAfterEdit?.Invoke(this);
 					}
 				}
 				
@@ -231,7 +231,7 @@ namespace dorbenor.quariza
 					get { if (this.record == null) GetRecord(); return this.record.NumerRejestracyjny; }
 					set
 					{
-						QuarizaModule.FlotaSamochodowaSchema.NumerRejestracyjnyBeforeEdit?.Invoke((FlotaSamochodowaRow)this, ref value);
+						QuarizaModule.FlotaSamochodowaSchema.NumerRejestracyjnyBeforeEdit?.Invoke(this, ref value);
 						// Trailing spaces are removed before the length check. A value of 102
 						// characters that ends in two spaces is therefore accepted at the limit of
 						// 100. A null value passes through unchanged.
@@ -242,7 +242,7 @@ namespace dorbenor.quariza
 							throw new Soneta.Business.ValueToLongException(this, "NumerRejestracyjny", NumerRejestracyjnyLength);
 						GetEdit(this.record == null, false);
 						this.record.NumerRejestracyjny = value;
-						QuarizaModule.FlotaSamochodowaSchema.NumerRejestracyjnyAfterEdit?.Invoke((FlotaSamochodowaRow)this);
+						QuarizaModule.FlotaSamochodowaSchema.NumerRejestracyjnyAfterEdit?.Invoke(this);
 					}
 				}
 				/// <summary>
@@ -258,10 +258,10 @@ namespace dorbenor.quariza
 					{
 						// No range check applies to currency fields. Whatever the hook leaves in
 						// value is stored, including zero or negative amounts.
-						QuarizaModule.FlotaSamochodowaSchema.LeasingBeforeEdit?.Invoke((FlotaSamochodowaRow)this, ref value);
+						QuarizaModule.FlotaSamochodowaSchema.LeasingBeforeEdit?.Invoke(this, ref value);
 						GetEdit(this.record == null, false);
 						this.record.Leasing = value;
-						QuarizaModule.FlotaSamochodowaSchema.LeasingAfterEdit?.Invoke((FlotaSamochodowaRow)this);
+						QuarizaModule.FlotaSamochodowaSchema.LeasingAfterEdit?.Invoke(this);
 					}
 				}
 				/// <summary>
@@ -275,10 +275,10 @@ namespace dorbenor.quariza
 					get { if (this.record == null) GetRecord(); return this.record.Tax; }
 					set
 					{
-						QuarizaModule.FlotaSamochodowaSchema.TaxBeforeEdit?.Invoke((FlotaSamochodowaRow)this, ref value);
+						QuarizaModule.FlotaSamochodowaSchema.TaxBeforeEdit?.Invoke(this, ref value);
 						GetEdit(this.record == null, false);
 						this.record.Tax = value;
-						QuarizaModule.FlotaSamochodowaSchema.TaxAfterEdit?.Invoke((FlotaSamochodowaRow)this);
+						QuarizaModule.FlotaSamochodowaSchema.TaxAfterEdit?.Invoke(this);
 					}
 				}
 
@@ -529,13 +529,13 @@ namespace dorbenor.quariza
 					{
 						// Handlers can rewrite the period through the ref argument. Validation and
 						// storing use the rewritten value.
-						GeneraliSchema.OkresBeforeEdit?.Invoke((GeneraliRow)this, ref value);
+						GeneraliSchema.OkresBeforeEdit?.Invoke(this, ref value);
 						// A required field cannot be cleared. The throw happens before GetEdit, so
 						// a rejected value does not put the row into edit mode.
 						if (value == Soneta.Types.FromTo.Empty) throw new Soneta.Business.RequiredException(this, "Okres");
 						GetEdit(this.record == null, false);
 						this.record.Okres = value;
-						GeneraliSchema.OkresAfterEdit?.Invoke((GeneraliRow)this);
+						GeneraliSchema.OkresAfterEdit?.Invoke(this);
 					}
 				}
 
@@ -550,10 +550,10 @@ namespace dorbenor.quariza
 					get { if (this.record == null) GetRecord(); return this.record.Kwota; }
 					set
 					{
-						GeneraliSchema.KwotaBeforeEdit?.Invoke((GeneraliRow)this, ref value);
+						GeneraliSchema.KwotaBeforeEdit?.Invoke(this, ref value);
 						GetEdit(this.record == null, false);
 						this.record.Kwota = value;
-						GeneraliSchema.KwotaAfterEdit?.Invoke((GeneraliRow)this);
+						GeneraliSchema.KwotaAfterEdit?.Invoke(this);
 					}
 				}
 				/// <summary>
@@ -567,10 +567,10 @@ namespace dorbenor.quariza
 					get { if (this.record == null) GetRecord(); return this.record.CzlonkowieRodziny; }
 					set
 					{
-						GeneraliSchema.CzlonkowieRodzinyBeforeEdit?.Invoke((GeneraliRow)this, ref value);
+						GeneraliSchema.CzlonkowieRodzinyBeforeEdit?.Invoke(this, ref value);
 						GetEdit(this.record == null, false);
 						this.record.CzlonkowieRodziny = value;
-						GeneraliSchema.CzlonkowieRodzinyAfterEdit?.Invoke((GeneraliRow)this);
+						GeneraliSchema.CzlonkowieRodzinyAfterEdit?.Invoke(this);
 					}
 				}
 
@@ -612,7 +612,7 @@ namespace dorbenor.quariza
 					// widen the result through the ref argument. The last handler in the chain has
 					// the final word.
 					AccessRights result = CalcObjectRight();
-					GeneraliSchema.OnCalcObjectRight?.Invoke((GeneraliRow)this, ref result);
+					GeneraliSchema.OnCalcObjectRight?.Invoke(this, ref result);
 					return result;
 				}
 				
@@ -621,7 +621,7 @@ namespace dorbenor.quariza
 					// The parents' rights follow the same pattern: the base value first, then the
 					// handlers adjust it by ref.
 					AccessRights result = CalcParentsObjectRight();
-					GeneraliSchema.OnCalcParentsObjectRight?.Invoke((GeneraliRow)this, ref result);
+					GeneraliSchema.OnCalcParentsObjectRight?.Invoke(this, ref result);
 					return result;
 				}
 				
@@ -630,7 +630,7 @@ namespace dorbenor.quariza
 					// Rows start as editable, and only a registered OnCalcReadOnly handler can
 					// mark them read-only.
 					bool result = false;
-					GeneraliSchema.OnCalcReadOnly?.Invoke((GeneraliRow)this, ref result);
+					GeneraliSchema.OnCalcReadOnly?.Invoke(this, ref result);
 					return result;
 				}
 				
@@ -652,36 +652,36 @@ namespace dorbenor.quariza
 					// The verifier is registered only for newly added rows. Rows loaded from
 					// storage are not re-checked here.
 					this.Session.Verifiers.Add(new OkresRequiredVerifier(this));
-					GeneraliSchema.OnAdded?.Invoke((GeneraliRow)this);
+					GeneraliSchema.OnAdded?.Invoke(this);
 				}
 				protected override void OnLoaded()
 				{
 					base.OnLoaded();
-					GeneraliSchema.OnLoaded?.Invoke((GeneraliRow)this);
+					GeneraliSchema.OnLoaded?.Invoke(this);
 				}
 
 				protected override void OnEditing()
 				{
 					base.OnEditing();
-					GeneraliSchema.OnEditing?.Invoke((GeneraliRow)this);
+					GeneraliSchema.OnEditing?.Invoke(this);
 				}
 
 				protected override void OnDeleting()
 				{
 					base.OnDeleting();
-					GeneraliSchema.OnDeleting?.Invoke((GeneraliRow)this);
+					GeneraliSchema.OnDeleting?.Invoke(this);
 				}
 
 				protected override void OnDeleted()
 				{
 					base.OnDeleted();
-					GeneraliSchema.OnDeleted?.Invoke((GeneraliRow)this);
+					GeneraliSchema.OnDeleted?.Invoke(this);
 				}
 
 				protected override void OnRepacked()
 				{
 					base.OnRepacked();
-					GeneraliSchema.OnRepacked?.Invoke((GeneraliRow)this);
+					GeneraliSchema.OnRepacked?.Invoke(this);
 				}
 				#endregion
 			}

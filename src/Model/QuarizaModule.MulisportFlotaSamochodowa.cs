@@ -200,7 +200,7 @@ namespace dorbenor.quariza.Model
         {
           // Handlers run first, so a handler can turn an empty period into a valid one, or a valid
           // one into an empty one, before the check below.
-          MulisportSchema.OkresBeforeEdit?.Invoke((MulisportRow)this, ref value);
+          MulisportSchema.OkresBeforeEdit?.Invoke(this, ref value);
           // An empty period is rejected before the row goes into edit mode, so a failed assignment
           // leaves the stored value unchanged.
           if (value == FromTo.Empty) throw new RequiredException(this, "Okres");
@@ -209,7 +209,7 @@ namespace dorbenor.quariza.Model
           // change and raise OnEditing.
           GetEdit(this.record == null, false);
           record.Okres = value;
-          MulisportSchema.OkresAfterEdit?.Invoke((MulisportRow)this);
+          MulisportSchema.OkresAfterEdit?.Invoke(this);
         }
       }
 
@@ -225,11 +225,11 @@ namespace dorbenor.quariza.Model
         }
         set 
         {
-          MulisportSchema.KwotaBeforeEdit?.Invoke((MulisportRow)this, ref value);
+          MulisportSchema.KwotaBeforeEdit?.Invoke(this, ref value);
 
           GetEdit(this.record == null, false);
           record.Kwota = value;
-          MulisportSchema.KwotaAfterEdit?.Invoke((MulisportRow)this);
+          MulisportSchema.KwotaAfterEdit?.Invoke(this);
         }
       }
 
@@ -245,11 +245,11 @@ namespace dorbenor.quariza.Model
         }
         set 
         {
-          MulisportSchema.OsobaTowarzyszacaBeforeEdit?.Invoke((MulisportRow)this, ref value);
+          MulisportSchema.OsobaTowarzyszacaBeforeEdit?.Invoke(this, ref value);
 
           GetEdit(this.record == null, false);
           record.OsobaTowarzyszaca = value;
-          MulisportSchema.OsobaTowarzyszacaAfterEdit?.Invoke((MulisportRow)this);
+          MulisportSchema.OsobaTowarzyszacaAfterEdit?.Invoke(this);
         }
       }
 
@@ -264,14 +264,14 @@ namespace dorbenor.quariza.Model
         // The rights computed by the base class are passed by ref to the handlers, which may
         // narrow or widen them; when no handler is attached, the base value is returned unchanged.
         var right = this.CalcObjectRight();
-        MulisportSchema.OnCalcObjectRight?.Invoke((MulisportRow)this, ref right); 
+        MulisportSchema.OnCalcObjectRight?.Invoke(this, ref right); 
         return right;
       }
 
       protected sealed override AccessRights GetParentsObjectRight() 
       {
         var right = this.CalcParentsObjectRight();
-        MulisportSchema.OnCalcParentsObjectRight?.Invoke((MulisportRow)this, ref right); 
+        MulisportSchema.OnCalcParentsObjectRight?.Invoke(this, ref right); 
         return right;
       }
 
@@ -279,7 +279,7 @@ namespace dorbenor.quariza.Model
       {
         // Rows are editable by default; only an attached handler can make a row read-only.
         bool result = false;
-        MulisportSchema.OnCalcReadOnly?.Invoke((MulisportRow)this, ref result); 
+        MulisportSchema.OnCalcReadOnly?.Invoke(this, ref result); 
         return result;
       }
 
@@ -288,7 +288,7 @@ namespace dorbenor.quariza.Model
       /// the session verifies them. The constructor never sets Okres, so without this check a new
       /// row could be saved with an empty period.
       /// </summary>
-      protected override void OnAdded() {base.OnAdded(); Session.Verifiers.Add(new OkresRequiredVerifier(this)); MulisportSchema.OnAdded?.Invoke((MulisportRow)this);}
+      protected override void OnAdded() {base.OnAdded(); Session.Verifiers.Add(new OkresRequiredVerifier(this)); MulisportSchema.OnAdded?.Invoke(this);}
 
       private class OkresRequiredVerifier : RequiredVerifier
       {
@@ -300,11 +300,11 @@ namespace dorbenor.quariza.Model
         protected override bool IsValid() { return !(((MulisportRow)this.Row).Okres == FromTo.Empty); }
       }
 
-      protected override void OnLoaded() {base.OnLoaded(); MulisportSchema.OnLoaded?.Invoke((MulisportRow)this);}
-      protected override void OnEditing() {base.OnEditing(); MulisportSchema.OnEditing?.Invoke((MulisportRow)this);}
-      protected override void OnDeleting() {base.OnDeleting(); MulisportSchema.OnDeleting?.Invoke((MulisportRow)this);}
-      protected override void OnDeleted() {base.OnDeleted(); MulisportSchema.OnDeleted?.Invoke((MulisportRow)this);}
-      protected override void OnRepacked() {base.OnRepacked(); MulisportSchema.OnRepacked?.Invoke((MulisportRow)this);}
+      protected override void OnLoaded() {base.OnLoaded(); MulisportSchema.OnLoaded?.Invoke(this);}
+      protected override void OnEditing() {base.OnEditing(); MulisportSchema.OnEditing?.Invoke(this);}
+      protected override void OnDeleting() {base.OnDeleting(); MulisportSchema.OnDeleting?.Invoke(this);}
+      protected override void OnDeleted() {base.OnDeleted(); MulisportSchema.OnDeleted?.Invoke(this);}
+      protected override void OnRepacked() {base.OnRepacked(); MulisportSchema.OnRepacked?.Invoke(this);}
     }
 
     /// <summary>
@@ -411,11 +411,11 @@ namespace dorbenor.quariza.Model
         {
           // A handler may replace the value before it is stored; Parking has no required-value
           // check.
-          FlotaSamochodowaSchema.ParkingBeforeEdit?.Invoke((FlotaSamochodowaRow)this, ref value);
+          FlotaSamochodowaSchema.ParkingBeforeEdit?.Invoke(this, ref value);
 
           GetEdit(this.record == null, false);
           record.Parking = value;
-          FlotaSamochodowaSchema.ParkingAfterEdit?.Invoke((FlotaSamochodowaRow)this);
+          FlotaSamochodowaSchema.ParkingAfterEdit?.Invoke(this);
         }
       }
 
@@ -431,11 +431,11 @@ namespace dorbenor.quariza.Model
         }
         set 
         {
-          FlotaSamochodowaSchema.FuelBeforeEdit?.Invoke((FlotaSamochodowaRow)this, ref value);
+          FlotaSamochodowaSchema.FuelBeforeEdit?.Invoke(this, ref value);
 
           GetEdit(this.record == null, false);
           record.Fuel = value;
-          FlotaSamochodowaSchema.FuelAfterEdit?.Invoke((FlotaSamochodowaRow)this);
+          FlotaSamochodowaSchema.FuelAfterEdit?.Invoke(this);
         }
       }
 
@@ -448,21 +448,21 @@ namespace dorbenor.quariza.Model
       public sealed override AccessRights GetObjectRight() 
       {
         var right = this.CalcObjectRight();
-        FlotaSamochodowaSchema.OnCalcObjectRight?.Invoke((FlotaSamochodowaRow)this, ref right); 
+        FlotaSamochodowaSchema.OnCalcObjectRight?.Invoke(this, ref right); 
         return right;
       }
 
       protected sealed override AccessRights GetParentsObjectRight() 
       {
         var right = this.CalcParentsObjectRight();
-        FlotaSamochodowaSchema.OnCalcParentsObjectRight?.Invoke((FlotaSamochodowaRow)this, ref right); 
+        FlotaSamochodowaSchema.OnCalcParentsObjectRight?.Invoke(this, ref right); 
         return right;
       }
 
       protected override bool CalcReadOnly() 
       {
         bool result = false;
-        FlotaSamochodowaSchema.OnCalcReadOnly?.Invoke((FlotaSamochodowaRow)this, ref result); 
+        FlotaSamochodowaSchema.OnCalcReadOnly?.Invoke(this, ref result); 
         return result;
       }
 
@@ -470,7 +470,7 @@ namespace dorbenor.quariza.Model
       /// As with Mulisport, the period is checked only for rows added in this session and only when
       /// the session verifies them.
       /// </summary>
-      protected override void OnAdded() {base.OnAdded(); Session.Verifiers.Add(new OkresRequiredVerifier(this)); FlotaSamochodowaSchema.OnAdded?.Invoke((FlotaSamochodowaRow)this);}
+      protected override void OnAdded() {base.OnAdded(); Session.Verifiers.Add(new OkresRequiredVerifier(this)); FlotaSamochodowaSchema.OnAdded?.Invoke(this);}
 
       private class OkresRequiredVerifier : RequiredVerifier
       {
@@ -478,11 +478,11 @@ namespace dorbenor.quariza.Model
         protected override bool IsValid() { return !(((FlotaSamochodowaRow)this.Row).Okres == FromTo.Empty); }
       }
 
-      protected override void OnLoaded() {base.OnLoaded(); FlotaSamochodowaSchema.OnLoaded?.Invoke((FlotaSamochodowaRow)this);}
-      protected override void OnEditing() {base.OnEditing(); FlotaSamochodowaSchema.OnEditing?.Invoke((FlotaSamochodowaRow)this);}
-      protected override void OnDeleting() {base.OnDeleting(); FlotaSamochodowaSchema.OnDeleting?.Invoke((FlotaSamochodowaRow)this);}
-      protected override void OnDeleted() {base.OnDeleted(); FlotaSamochodowaSchema.OnDeleted?.Invoke((FlotaSamochodowaRow)this);}
-      protected override void OnRepacked() {base.OnRepacked(); FlotaSamochodowaSchema.OnRepacked?.Invoke((FlotaSamochodowaRow)this);}
+      protected override void OnLoaded() {base.OnLoaded(); FlotaSamochodowaSchema.OnLoaded?.Invoke(this);}
+      protected override void OnEditing() {base.OnEditing(); FlotaSamochodowaSchema.OnEditing?.Invoke(this);}
+      protected override void OnDeleting() {base.OnDeleting(); FlotaSamochodowaSchema.OnDeleting?.Invoke(this);}
+      protected override void OnDeleted() {base.OnDeleted(); FlotaSamochodowaSchema.OnDeleted?.Invoke(this);}
+      protected override void OnRepacked() {base.OnRepacked(); FlotaSamochodowaSchema.OnRepacked?.Invoke(this);}
     }
   }
 }
