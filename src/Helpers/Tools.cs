@@ -13,13 +13,13 @@ public class Tools
 	/// </summary>
 	public static T GetValueFromDescription<T>(string description)
 	{
-		System.Type typeFromHandle = typeof(T);
+		System.Type enumType = typeof(T);
 		// Only enum types are accepted; anything else throws.
-		if (!typeFromHandle.IsEnum)
+		if (!enumType.IsEnum)
 		{
 			throw new InvalidOperationException();
 		}
-		FieldInfo[] fields = typeFromHandle.GetFields();
+		FieldInfo[] fields = enumType.GetFields();
 		foreach (FieldInfo fieldInfo in fields)
 		{
 			if (Attribute.GetCustomAttribute(fieldInfo, typeof(DescriptionAttribute)) is DescriptionAttribute descriptionAttribute)
@@ -44,12 +44,12 @@ public class Tools
 	public static string GetOkresFinansowy(Date date)
 	{
 		YearMonth yearMonth = date.ToYearMonth();
-		int num = yearMonth.Month + 6;
-		if (num > 12)
+		int fiscalMonth = yearMonth.Month + 6;
+		if (fiscalMonth > 12)
 		{
 			// The literal "0" plus a two-digit month always gives three month digits.
-			return $"{date.Year + 1}0{(num - 12).ToString("D2")}";
+			return $"{date.Year + 1}0{(fiscalMonth - 12).ToString("D2")}";
 		}
-		return $"{date.Year}0{num.ToString("D2")}";
+		return $"{date.Year}0{fiscalMonth.ToString("D2")}";
 	}
 }

@@ -88,16 +88,16 @@ namespace dorbenor.quariza.Model
 
             // Other records of the same employee and type, this row excluded, so that editing its
             // own period does not clash with itself.
-            var extraPayOfInv = QuarizaModule.GetInstance(this.Session).ExtraPays.WgPracownik.Where(x => x.Pracownik.ID == this.Pracownik.ID && x.TypExtraPay == this.TypExtraPay && x.ID != this.ID);
-            if (extraPayOfInv.LastOrDefault() != null)
+            var rekordy = QuarizaModule.GetInstance(this.Session).ExtraPays.WgPracownik.Where(x => x.Pracownik.ID == this.Pracownik.ID && x.TypExtraPay == this.TypExtraPay && x.ID != this.ID);
+            if (rekordy.LastOrDefault() != null)
             {
                 // While the last sibling is open-ended, no new period is accepted until that
                 // record is given an end date.
-                if (extraPayOfInv.LastOrDefault().Okres.To == Date.MaxValue)
+                if (rekordy.LastOrDefault().Okres.To == Date.MaxValue)
                 {
                     throw new Exception("W pierwszej kolejności skróć okres ostatniego rekordu ");
                 }
-                else if (extraPayOfInv.Where(x => x.Okres.IsIntersected(okres)).Any())
+                else if (rekordy.Where(x => x.Okres.IsIntersected(okres)).Any())
                 {
                     throw new Exception("Okresy dla jednego rekordu nie moga na siebie nachodzić");
                 }

@@ -259,7 +259,7 @@ namespace dorbenor.quariza.Model {
 			}
 			#endregion
 
-			#region AB-Framework
+			#region Framework
 			[System.ComponentModel.Browsable(false)]
 			public new DniIpower Table { get { return (DniIpower)base.Table; } }
 			[System.ComponentModel.Browsable(false)]

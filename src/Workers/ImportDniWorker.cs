@@ -40,7 +40,7 @@ LogImport = string.Empty;
 string path = @params.Plik;
 // Records dated before the first day of the month preceding the chosen period are skipped; for
 // period 2024-03 the cutoff is 2024-02-01.
-Date dateFisrtDay = @params.Okres.ToFromTo().From.AddMonths(-1);
+Date dateFirstDay = @params.Okres.ToFromTo().From.AddMonths(-1);
 if (string.IsNullOrEmpty(path))
   throw new Exception("Nie wybrano pliku");
 
@@ -87,10 +87,10 @@ foreach (var chunk in chunks)
           continue;
         }
 
-        if (xmlRecord.DailyDate < dateFisrtDay)
+        if (xmlRecord.DailyDate < dateFirstDay)
         {
           //jeżeli uzyskasz takie dane - pomiń ten rekord na input
-          LogImport.Add($"{xmlRecord} DailyDate {xmlRecord.DailyDate} jest starsza niz {dateFisrtDay} - nie zaimportowano kodu");
+          LogImport.Add($"{xmlRecord} DailyDate {xmlRecord.DailyDate} jest starsza niz {dateFirstDay} - nie zaimportowano kodu");
           continue;
         }
         //utwórz record w tabeli importu

@@ -102,7 +102,7 @@ public class PracExtDataReader
     /// Expects at least 13 columns; a missing column throws before the shorter constructor's length
     /// check is reached.
     /// </summary>
-    public PracExtFileRecord(DataRow row, int lineLumber) : this(
+    public PracExtFileRecord(DataRow row, int lineNumber) : this(
         new[]
         {
           row[0]?.ToString() ?? string.Empty,
@@ -118,7 +118,7 @@ public class PracExtDataReader
           row[10]?.ToString() ?? string.Empty,
           row[11]?.ToString() ?? string.Empty,
           row[12]?.ToString() ?? string.Empty
-        }, lineLumber)
+        }, lineNumber)
     {
     }
 
@@ -230,8 +230,7 @@ public class PracExtDataReader
       }
 
       // The rate is combined with the currency code from the same row.
-      var stawkaV = new Currency(stawka, Record.Waluta);
-      Stawka = stawkaV;
+      Stawka = new Currency(stawka, Record.Waluta);
     }
 
     private void ParseMonth()
@@ -268,21 +267,18 @@ public class PracExtDataReader
     }
     private void ParseGradePracownika()
     {
-      var gradePracownika = Tools.GetValueFromDescription<Grade>(Record.GradePracownika);
-      Grade = gradePracownika;
+      Grade = Tools.GetValueFromDescription<Grade>(Record.GradePracownika);
     }
 
     private void ParseServiceSupport()
     {
-      var serviceSupport = Tools.GetValueFromDescription<ServiceSupportFlag>(Record.ServiceSupport);
-      ServiceSupportFlag = serviceSupport;
+      ServiceSupportFlag = Tools.GetValueFromDescription<ServiceSupportFlag>(Record.ServiceSupport);
     }
 
     
     private void ParseStatusPracownika()
     {
-      var statusPracownika = Tools.GetValueFromDescription<StatusPracownika>(Record.StatusPracownika);
-      StatusPracownika = statusPracownika;
+      StatusPracownika = Tools.GetValueFromDescription<StatusPracownika>(Record.StatusPracownika);
     }
   }
 
@@ -290,7 +286,7 @@ public class PracExtDataReader
   /// Spreadsheet line numbers start at 1 and row 0 is the header, so index i is reported as line i
   /// + 1.
   /// </summary>
-  private static PracExtRow[] GetRows(Session sesion, DataRow[] table)
+  private static PracExtRow[] GetRows(Session session, DataRow[] table)
   {
     var result = new List<PracExtRow>();
     for (int i = 1; i < table.Length; i++)
@@ -298,7 +294,7 @@ public class PracExtDataReader
     {
       try
       {
-        result.Add(new PracExtRow(sesion, new PracExtFileRecord(table[i], i + 1)));
+        result.Add(new PracExtRow(session, new PracExtFileRecord(table[i], i + 1)));
       }
       catch (Exception ex)
       {
