@@ -1,7 +1,7 @@
 namespace dorbenor.quariza.XMLModels
 {
     /// <summary>
-    /// Holds three delivery-date strings and is not serialized by the code shown here.
+    /// Holds three delivery-date strings and is not used by the module.
     /// </summary>
     public class RequisitionItemTest
     {
